@@ -114,7 +114,7 @@ namespace Analysis.Model
 
             // The lazy pattern stops at the first closing table tag after the heading, so only
             // that table's markup is searched. IgnoreCase also lets upper-case tags match.
-            Regex re1 = new Regex(@"<strong>到访量排名情况:</strong>(?<need>[\s\S]*?)</table>", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            Regex re1 = new Regex(@"<strong>到访量排名情况:</strong>(?<need>[\s\S]*?)</table>", RegexOptions.IgnoreCase);
             // When the heading is absent, the named group is empty and the later row search runs
             // on an empty string.
             webSource = re1.Match(webSource).Groups["need"].Value.Trim();
